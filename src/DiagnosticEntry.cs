@@ -17,7 +17,7 @@ internal sealed class DiagnosticEntry : Diagnostic
         : base(path, isWarning ? DiagnosticKind.Warning : DiagnosticKind.Notice)
     {
         glu(maxAge);
-        glw(category);
+        SetCategory(category);
         this.priority = priority;
         this.message = message;
     }
@@ -36,7 +36,7 @@ internal sealed class DiagnosticEntry : Diagnostic
         DiagnosticEntry result = new DiagnosticEntry();
         result.gmc(path);
         result.gma(DiagnosticKind.Warning);
-        result.glw(category);
+        result.SetCategory(category);
         result.message = message;
 
         return result;
@@ -47,7 +47,7 @@ internal sealed class DiagnosticEntry : Diagnostic
         DiagnosticEntry result = new DiagnosticEntry();
         result.gmc(path);
         result.gma(DiagnosticKind.Error);
-        result.glw(category);
+        result.SetCategory(category);
         result.message = message;
 
         return result;
@@ -58,7 +58,7 @@ internal sealed class DiagnosticEntry : Diagnostic
         DiagnosticEntry result = new DiagnosticEntry();
         result.gmc(path);
         result.gma(DiagnosticKind.Notice);
-        result.glw(category);
+        result.SetCategory(category);
         result.message = message;
 
         return result;
@@ -84,7 +84,7 @@ internal sealed class DiagnosticEntry : Diagnostic
     {
         DiagnosticEntry result = new DiagnosticEntry(path, DiagnosticKind.Range);
         result.gmc(path);
-        result.glw(category);
+        result.SetCategory(category);
         result.gme(start);
         result.gmg(end);
         return result;

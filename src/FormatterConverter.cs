@@ -45,4 +45,49 @@ internal sealed class FormatterConverter : IFormatterConverter {
         }
         return System.Convert.ChangeType(value, typeCode, CultureInfo.InvariantCulture);
     }
+    public bool ToBoolean(object value) {
+        return this.ConvertValue<bool>(value);
+    }
+    public char ToChar(object value) {
+        return this.ConvertValue<char>(value);
+    }
+    public sbyte ToSByte(object value) {
+        return this.ConvertValue<sbyte>(value);
+    }
+    public byte ToByte(object value) {
+        return this.ConvertValue<byte>(value);
+    }
+    public short ToInt16(object value) {
+        return this.ConvertValue<short>(value);
+    }
+    public ushort ToUInt16(object value) {
+        return this.ConvertValue<ushort>(value);
+    }
+    public int ToInt32(object value) {
+        return this.ConvertValue<int>(value);
+    }
+    public uint ToUInt32(object value) {
+        return this.ConvertValue<uint>(value);
+    }
+    public long ToInt64(object value) {
+        return this.ConvertValue<long>(value);
+    }
+    public ulong ToUInt64(object value) {
+        return this.ConvertValue<ulong>(value);
+    }
+    public float ToSingle(object value) {
+        return this.ConvertValue<float>(value);
+    }
+    public double ToDouble(object value) {
+        return this.ConvertValue<double>(value);
+    }
+    public decimal ToDecimal(object value) {
+        return this.ConvertValue<decimal>(value);
+    }
+    public DateTime ToDateTime(object value) {
+        return this.ConvertValue<DateTime>(value);
+    }
+    public string ToString(object value) {
+        return this.ConvertValue<string>(value);
+    }
 }

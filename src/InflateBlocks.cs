@@ -63,7 +63,7 @@ internal sealed partial class InflateBlocks {
     /// at the window end. Example: WindowSize 32 and ReadPosition 10 give 5 for outputIndex 4 and
     /// 20 for outputIndex 12.
     /// </summary>
-    private int GetWriteSpace(int outputIndex) {
+    internal int GetWriteSpace(int outputIndex) {
         return outputIndex < this.ReadPosition ? this.ReadPosition - outputIndex - 1 : this.WindowSize - outputIndex;
     }
     /// <summary>
@@ -82,7 +82,7 @@ internal sealed partial class InflateBlocks {
     /// Every early return goes through here so the locals are persisted before Flush hands decoded
     /// bytes to the caller.
     /// </summary>
-    private int Suspend(int result, int bitBuffer, int bitCount, int available, int inputIndex, int outputIndex) {
+    internal int Suspend(int result, int bitBuffer, int bitCount, int available, int inputIndex, int outputIndex) {
         this.SaveState(bitBuffer, bitCount, available, inputIndex, outputIndex);
         return this.Flush(result);
     }

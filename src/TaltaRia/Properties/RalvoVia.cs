@@ -22,7 +22,7 @@ internal sealed class UiStrings
     {
         if ((resourceMan == null))
         {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(StringTable.byw(1362347009), typeof(UiStrings).Assembly);
+            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(StringTable.Get(1362347009), typeof(UiStrings).Assembly);
             resourceMan = temp;
         }
         return resourceMan;
@@ -40,78 +40,78 @@ internal sealed class UiStrings
 
     internal static string GetLocalizedText1()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347028), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347028), resourceCulture);
     }
 
     internal static string GetLocalizedText2()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347055), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347055), resourceCulture);
     }
 
     internal static string GetLocalizedText3()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347067), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347067), resourceCulture);
     }
 
     internal static string GetLocalizedText4()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347457), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347457), resourceCulture);
     }
 
     internal static string GetLocalizedText5()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347495), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347495), resourceCulture);
     }
 
     internal static string GetLocalizedText6()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347396), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347396), resourceCulture);
     }
 
     internal static System.Drawing.Bitmap GetBitmap()
     {
-        object obj = GetResourceManager().GetObject(StringTable.byw(1362347410), resourceCulture);
+        object obj = GetResourceManager().GetObject(StringTable.Get(1362347410), resourceCulture);
         return ((System.Drawing.Bitmap)(obj));
     }
 
     internal static string GetLocalizedText7()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347452), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347452), resourceCulture);
     }
 
     internal static string GetLocalizedText8()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347343), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347343), resourceCulture);
     }
 
     internal static string GetLocalizedText9()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347347), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347347), resourceCulture);
     }
 
     internal static string GetLocalizedText10()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347389), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347389), resourceCulture);
     }
 
     internal static string GetLocalizedText11()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347279), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347279), resourceCulture);
     }
 
     internal static string GetLocalizedText12()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347308), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347308), resourceCulture);
     }
 
     internal static string GetLocalizedText13()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362347326), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362347326), resourceCulture);
     }
 
     internal static string GetLocalizedText14()
     {
-        return GetResourceManager().GetString(StringTable.byw(1362348751), resourceCulture);
+        return GetResourceManager().GetString(StringTable.Get(1362348751), resourceCulture);
     }
 }
 namespace TaltaRia.Properties
@@ -137,11 +137,11 @@ namespace TaltaRia.Properties
         {
             get
             {
-                return ((string)(this[StringTable.byw(1362237093)]));
+                return ((string)(this[StringTable.Get(1362237093)]));
             }
             set
             {
-                this[StringTable.byw(1362237093)] = value;
+                this[StringTable.Get(1362237093)] = value;
             }
         }
 
@@ -152,11 +152,11 @@ namespace TaltaRia.Properties
         {
             get
             {
-                return ((string)(this[StringTable.byw(1362237104)]));
+                return ((string)(this[StringTable.Get(1362237104)]));
             }
             set
             {
-                this[StringTable.byw(1362237104)] = value;
+                this[StringTable.Get(1362237104)] = value;
             }
         }
 
@@ -167,11 +167,11 @@ namespace TaltaRia.Properties
         {
             get
             {
-                return ((string)(this[StringTable.byw(1362236999)]));
+                return ((string)(this[StringTable.Get(1362236999)]));
             }
             set
             {
-                this[StringTable.byw(1362236999)] = value;
+                this[StringTable.Get(1362236999)] = value;
             }
         }
     }
@@ -583,7 +583,7 @@ internal interface IHostSettings : IXmlNode
 
     void SetLabel(string label);
 }
-internal delegate void SerializationCallback(object target, System.Runtime.Serialization.StreamingContext context);
+internal delegate void SerializationCallback2(object target, System.Runtime.Serialization.StreamingContext context);
 internal enum BoardRevision2
 {
     Unknown = 0,

@@ -1,0 +1,5 @@
+internal static class BufferHelpers {
+    public static SshBuffer FromBytes(byte[] data) {
+        return new SshBuffer(data);
+    }
+}

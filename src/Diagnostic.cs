@@ -1,0 +1,65 @@
+/// <summary>
+/// The base of DiagnosticEntry and FileReference: the path and kind of an entry, with the age,
+/// range, length and category that the factories set.
+/// </summary>
+internal abstract class Diagnostic
+{
+    private string path;
+
+    private DiagnosticKind kind;
+
+    private int maxAge;
+
+    private long start;
+
+    private long end;
+
+    private int length;
+
+    private Category category;
+
+    internal Diagnostic()
+    {
+    }
+
+    internal Diagnostic(string path, DiagnosticKind kind)
+    {
+        this.path = path;
+        this.kind = kind;
+    }
+
+    internal void gmc(string path)
+    {
+        this.path = path;
+    }
+
+    internal void gma(DiagnosticKind kind)
+    {
+        this.kind = kind;
+    }
+
+    internal void glu(int maxAge)
+    {
+        this.maxAge = maxAge;
+    }
+
+    internal void gme(long start)
+    {
+        this.start = start;
+    }
+
+    internal void gmg(long end)
+    {
+        this.end = end;
+    }
+
+    internal void SetLength(int length)
+    {
+        this.length = length;
+    }
+
+    internal void SetCategory(Category category)
+    {
+        this.category = category;
+    }
+}

@@ -1,0 +1,12 @@
+internal enum DiagnosticKind
+{
+    Warning,
+    Notice,
+    Error,
+    Comment,
+    Annotation,
+    Range,
+    WithLength,
+    Standard,
+    Extended
+}
