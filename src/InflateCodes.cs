@@ -197,13 +197,7 @@ internal sealed class InflateCodes {
                 this.mode = Start;
                 break;
             case Wash:
-                // A whole byte left in the bit buffer was read past the block's end; it goes back
-                // to the input.
-                if (bitCount > 7) {
-                    bitCount -= 8;
-                    available++;
-                    inputIndex--;
-                }
+                // The block is reported done only once its bytes have left the window.
                 blocks.WritePosition = outputIndex;
                 result = blocks.Flush(result);
                 outputIndex = blocks.WritePosition;

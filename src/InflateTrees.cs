@@ -72,7 +72,7 @@ internal sealed class InflateTrees {
         return 0;
     }
     private static int Fail(int result, string code, ZStream stream) {
-        stream.Message = (result == -3 ? "over-subscribed " : "incomplete ") + code + " code lengths";
+        stream.Message = (result == -3 ? "over-subscribed " : "incomplete ") + code + " codes";
         return -3;
     }
     /// <summary>

@@ -194,7 +194,7 @@ public class InflateTests
         // Code-length codes 0 and 16 of one bit each, then 16 first, with no length to repeat.
         yield return new object[] { new BitWriter().Bits(5, 3).Bits(0, 14).Bits(1, 3).Bits(0, 6).Bits(1, 3).Code(1, 1).Bits(0, 2).ToArray(), "1362277816" };
         // Three code-length codes of one bit.
-        yield return new object[] { new BitWriter().Bits(5, 3).Bits(0, 14).Bits(1, 3).Bits(1, 3).Bits(1, 3).Bits(0, 3).ToArray(), "over-subscribed code length code lengths" };
+        yield return new object[] { new BitWriter().Bits(5, 3).Bits(0, 14).Bits(1, 3).Bits(1, 3).Bits(1, 3).Bits(0, 3).ToArray(), "over-subscribed code length codes" };
         // Fixed codes: literal/length symbol 286, then distance code 30 after length symbol 257.
         yield return new object[] { new BitWriter().Bits(3, 3).Code(0xC6, 8).ToArray(), "invalid literal/length code" };
         yield return new object[] { new BitWriter().Bits(3, 3).Code(1, 7).Code(30, 5).ToArray(), "invalid distance code" };
