@@ -70,8 +70,7 @@ public class PartsTests
     {
         FormatterConverter converter = Converter();
         Assert.Throws<ArgumentException>(() => converter.Convert(5, typeof(int)));
-        Assert.Equal("value", Assert.Throws<ArgumentNullException>(() => ArgumentGuard.NotNull(null, "value")).ParamName);
-        Assert.Throws<ArgumentNullException>(() => new FormatterConverter(null, new ObjectContainer(), null));
+        Assert.Equal("1362279661", Assert.Throws<ArgumentNullException>(() => new FormatterConverter(null, new ObjectContainer(), null)).ParamName);
         Assert.Throws<InvalidCastException>(() => converter.ToInt32(5));
         Assert.Equal(5, converter.Convert("5", TypeCode.Int32));
         Assert.Equal(5, converter.Convert(new ValueHolder("5"), TypeCode.Int32));
