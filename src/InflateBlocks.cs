@@ -468,11 +468,8 @@ internal sealed partial class InflateBlocks {
             else {
                 count = this.WritePosition - this.ReadPosition;
             }
-            // Having nothing to copy is not an error, so -5 becomes 0.
+            // Having nothing to copy is no progress, so -5 stays.
             if (count == 0) {
-                if (result == -5) {
-                    result = 0;
-                }
                 return result;
             }
             if (count > this.Stream.AvailableOut) {

@@ -95,6 +95,9 @@ public class InflateTests
         Assert.Equal(data, Inflate(Deflate(data), 3));
         byte[] small = Encoding.ASCII.GetBytes("fixed codes fixed codes fixed codes");
         Assert.Equal(small, Inflate(Deflate(small), 2));
+        // A call that takes no input and has nothing to give keeps the buffer error it was passed.
+        ZStream stream = new ZStream();
+        Assert.Equal(-5, new InflateBlocks(stream, null, 1 << 15).Inflate(-5));
     }
 
     [Fact]
