@@ -28,27 +28,27 @@ internal abstract class Diagnostic
         this.kind = kind;
     }
 
-    internal void gmc(string path)
+    internal void SetPath(string path)
     {
         this.path = path;
     }
 
-    internal void gma(DiagnosticKind kind)
+    internal void SetKind(DiagnosticKind kind)
     {
         this.kind = kind;
     }
 
-    internal void glu(int maxAge)
+    internal void SetMaxAge(int maxAge)
     {
         this.maxAge = maxAge;
     }
 
-    internal void gme(long start)
+    internal void SetStart(long start)
     {
         this.start = start;
     }
 
-    internal void gmg(long end)
+    internal void SetEnd(long end)
     {
         this.end = end;
     }

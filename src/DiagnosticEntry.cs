@@ -16,7 +16,7 @@ internal sealed class DiagnosticEntry : Diagnostic
     internal DiagnosticEntry(string path, bool isWarning, int maxAge, int priority, Category category, string message)
         : base(path, isWarning ? DiagnosticKind.Warning : DiagnosticKind.Notice)
     {
-        glu(maxAge);
+        SetMaxAge(maxAge);
         SetCategory(category);
         this.priority = priority;
         this.message = message;
@@ -34,8 +34,8 @@ internal sealed class DiagnosticEntry : Diagnostic
     internal static DiagnosticEntry CreateWarning(string path, Category category, string message)
     {
         DiagnosticEntry result = new DiagnosticEntry();
-        result.gmc(path);
-        result.gma(DiagnosticKind.Warning);
+        result.SetPath(path);
+        result.SetKind(DiagnosticKind.Warning);
         result.SetCategory(category);
         result.message = message;
 
@@ -45,8 +45,8 @@ internal sealed class DiagnosticEntry : Diagnostic
     internal static DiagnosticEntry CreateError(string path, Category category, string message)
     {
         DiagnosticEntry result = new DiagnosticEntry();
-        result.gmc(path);
-        result.gma(DiagnosticKind.Error);
+        result.SetPath(path);
+        result.SetKind(DiagnosticKind.Error);
         result.SetCategory(category);
         result.message = message;
 
@@ -56,8 +56,8 @@ internal sealed class DiagnosticEntry : Diagnostic
     internal static DiagnosticEntry CreateNotice(string path, Category category, string message)
     {
         DiagnosticEntry result = new DiagnosticEntry();
-        result.gmc(path);
-        result.gma(DiagnosticKind.Notice);
+        result.SetPath(path);
+        result.SetKind(DiagnosticKind.Notice);
         result.SetCategory(category);
         result.message = message;
 
@@ -83,10 +83,10 @@ internal sealed class DiagnosticEntry : Diagnostic
     internal static DiagnosticEntry CreateRange(string path, Category category, long start, long end)
     {
         DiagnosticEntry result = new DiagnosticEntry(path, DiagnosticKind.Range);
-        result.gmc(path);
+        result.SetPath(path);
         result.SetCategory(category);
-        result.gme(start);
-        result.gmg(end);
+        result.SetStart(start);
+        result.SetEnd(end);
         return result;
     }
 
