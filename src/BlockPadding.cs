@@ -6,7 +6,7 @@ internal abstract class BlockPadding
 
 	public abstract byte[] Pad(byte[] data, int offset, int length, int padCount);
 
-	protected byte[] nbb(byte[] data, int offset, int length, int padCount)
+	protected byte[] PadWithCount(byte[] data, int offset, int length, int padCount)
 	{
 		return this.Pad(data, offset, length, padCount);
 	}

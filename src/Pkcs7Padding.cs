@@ -10,7 +10,7 @@ internal sealed class Pkcs7Padding : BlockPadding
 		// Always 1 to blockSize, so an exact multiple still gains a full block; for example, 16
 		// and 20 give 12.
 		int padCount = blockSize - length % blockSize;
-		return nbb(data, offset, length, padCount);
+		return PadWithCount(data, offset, length, padCount);
 	}
 	public override byte[] Pad(byte[] data, int offset, int length, int padCount)
 	{
