@@ -1,12 +1,12 @@
 using System;
 
 /// <summary>
-/// TypeIdentifier and this Guid let the local copy match Excel's type. InterfaceType 2 means
+/// TypeIdentifier and this Guid let the local copy match Excel's type. InterfaceIsIDispatch means
 /// dispatch-only, so calls are routed by DispId and the ids must match Excel's.
 /// </summary>
 [System.Runtime.InteropServices.TypeIdentifier]
 [System.Runtime.InteropServices.Guid("0002084A-0000-0000-C000-000000000046")]
-[System.Runtime.InteropServices.InterfaceType((short) 2)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 [System.Runtime.InteropServices.ComImport]
 public interface IChartTitle
 {

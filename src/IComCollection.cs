@@ -6,7 +6,7 @@ using System.Collections;
 /// </summary>
 [System.Runtime.InteropServices.Guid("00020846-0000-0000-C000-000000000046")]
 [System.Runtime.InteropServices.TypeIdentifier]
-[System.Runtime.InteropServices.InterfaceType((short) 2)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 [System.Runtime.InteropServices.ComImport]
 public interface IComCollection : IEnumerable
 {

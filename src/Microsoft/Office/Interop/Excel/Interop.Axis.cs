@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     [System.Runtime.InteropServices.TypeIdentifier]
 	[System.Runtime.InteropServices.Guid("00020848-0000-0000-C000-000000000046")]
-	[System.Runtime.InteropServices.InterfaceType((short) 2)]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport]
 	public interface Axis
 	{

@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Excel
     [System.Runtime.InteropServices.TypeIdentifier]
 	[System.Runtime.InteropServices.Guid("000208D0-0000-0000-C000-000000000046")]
 	[System.Reflection.DefaultMember("_Default")]
-	[System.Runtime.InteropServices.InterfaceType((short) 2)]
+	[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 	public interface ChartObjects : System.Collections.IEnumerable
 	{
 		[System.Runtime.InteropServices.DispId(0)]
