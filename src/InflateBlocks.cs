@@ -112,7 +112,7 @@ internal sealed partial class InflateBlocks {
                 this.LastBlock = temp & 1;
                 // Block type: 0 is stored, 1 uses fixed codes, 2 uses dynamic codes, and 3 is
                 // reserved and rejected.
-                switch ((uint)temp >> 1) {
+                switch (temp >> 1) {
                 case 0:
                     bitBuffer >>= 3;
                     bitCount -= 3;

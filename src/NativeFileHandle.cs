@@ -39,8 +39,7 @@ internal sealed class NativeFileHandle : IDisposable, IIdentifiedResource {
     /// as is.
     /// </summary>
     public static int OpenWithFlags(string path, OpenFlags flags) {
-        int nativeFlags = (int)flags;
-        return NativeFileHandle.NativeOpen(path, nativeFlags);
+        return NativeFileHandle.NativeOpen(path, (int)flags);
     }
     /// <summary>
     /// Returns false for 0 or when close reports failure. No instance is involved.
